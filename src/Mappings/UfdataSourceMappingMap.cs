@@ -1,0 +1,35 @@
+namespace Contour.Addons.CourierSupport.Mappings
+{
+    using FluentNHibernate;
+    using FluentNHibernate.Cfg;
+    using FluentNHibernate.Data;
+    using FluentNHibernate.Mapping;
+
+    using Contour.Addons.CourierSupport.EntityClasses;
+
+    /// <summary>
+    /// Maps data source mappings; the composite key joins two references with the data source field
+    /// column, all through underscore-prefixed fields.
+    /// </summary>
+    public class UfdataSourceMappingMap : ClassMap<UfdataSourceMapping>
+    {
+        #region Methods
+
+        private static void MapFirstReference(KeyManyToOnePart x)
+        {
+            x.Access.CamelCaseField(Prefix.Underscore);
+        }
+
+        private static void MapDataSourceFieldColumn(KeyPropertyPart x)
+        {
+            x.Access.CamelCaseField(Prefix.Underscore).ColumnName("[DataSourceField]");
+        }
+
+        private static void MapSecondReference(KeyManyToOnePart x)
+        {
+            x.Access.CamelCaseField(Prefix.Underscore);
+        }
+
+        #endregion
+    }
+}
