@@ -3,6 +3,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
     using System;
 
     using Iesi.Collections.Generic;
+    using System.Collections.Generic;
 
     /// <summary>
     /// Stored data source with its field mappings and the forms that use it; identity is the Id
@@ -27,8 +28,8 @@ namespace Contour.Addons.CourierSupport.EntityClasses
         /// </summary>
         public UfdataSource()
         {
-            this._ufdataSourceMappings = new HashedSet<UfdataSourceMapping>();
-            this._ufforms = new HashedSet<Ufform>();
+            this._ufdataSourceMappings = new HashSet<UfdataSourceMapping>();
+            this._ufforms = new HashSet<Ufform>();
         }
 
         #endregion

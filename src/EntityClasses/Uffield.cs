@@ -3,6 +3,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
     using System;
 
     using Iesi.Collections.Generic;
+    using System.Collections.Generic;
 
     /// <summary>
     /// Stored form field with its owning field set, settings and pre-values; identity is the Id
@@ -48,8 +49,8 @@ namespace Contour.Addons.CourierSupport.EntityClasses
         /// </summary>
         public Uffield()
         {
-            this._uffieldSettings = new HashedSet<UffieldSetting>();
-            this._ufprevalues = new HashedSet<Ufprevalue>();
+            this._uffieldSettings = new HashSet<UffieldSetting>();
+            this._ufprevalues = new HashSet<Ufprevalue>();
         }
 
         #endregion

@@ -1,14 +1,14 @@
 using System;
 using Iesi.Collections.Generic;
+using System.Collections.Generic;
 
 namespace Contour.Addons.CourierSupport.EntityClasses
 {
     /// <summary>
     /// Maps one field group on a form page. It owns its fields and points back to its page.
     /// </summary>
-    public class Uffieldset
+    public partial class Uffieldset
     {
-        private ISet<Uffield> _uffields;
         private Ufpage _ufpage;
         private string _caption;
         private Guid _id;
@@ -18,7 +18,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
         {
             // The set starts empty, not null, so fields can be added to a new group before it is
             // saved.
-            _uffields = new HashedSet<Uffield>();
+            _uffields = new HashSet<Uffield>();
         }
 
         public override int GetHashCode()

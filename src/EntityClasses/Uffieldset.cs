@@ -6,6 +6,6 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
 	    /// <summary>
 	    /// Starts as an empty set so a new field group can take fields before it is ever saved.
 	    /// </summary>
-	    private ISet<Uffield> _uffields = new HashedSet<Uffield>();
+	    private ISet<Uffield> _uffields = new HashSet<Uffield>();
 	}
 }

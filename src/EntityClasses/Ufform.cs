@@ -1,5 +1,6 @@
 namespace Contour.Addons.CourierSupport.EntityClasses {
     using Iesi.Collections.Generic;
+    using System.Collections.Generic;
     using System;
     using System.Runtime.CompilerServices;
 
@@ -17,13 +18,13 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
         /// Child collections start empty rather than null, so callers can add or remove without a
         /// null check.
         /// </summary>
-        private ISet<UfdataSourceMapping> _ufdataSourceMappings = new HashedSet<UfdataSourceMapping>();
+        private ISet<UfdataSourceMapping> _ufdataSourceMappings = new HashSet<UfdataSourceMapping>();
 
-        private ISet<Ufpage> _ufpages = new HashedSet<Ufpage>();
+        private ISet<Ufpage> _ufpages = new HashSet<Ufpage>();
 
-        private ISet<UfuserFormSecurity> _ufuserFormSecurities = new HashedSet<UfuserFormSecurity>();
+        private ISet<UfuserFormSecurity> _ufuserFormSecurities = new HashSet<UfuserFormSecurity>();
 
-        private ISet<Ufworkflow> _ufworkflows = new HashedSet<Ufworkflow>();
+        private ISet<Ufworkflow> _ufworkflows = new HashSet<Ufworkflow>();
 
         private bool _archived;
 

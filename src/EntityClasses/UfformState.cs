@@ -1,4 +1,5 @@
 using Iesi.Collections.Generic;
+using System.Collections.Generic;
 
 namespace Contour.Addons.CourierSupport.EntityClasses
 {
@@ -12,7 +13,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public UfformState()
         {
-            _ufworkflowExecutionStates = new HashedSet<UfworkflowExecutionState>();
+            _ufworkflowExecutionStates = new HashSet<UfworkflowExecutionState>();
         }
 
         public override int GetHashCode()

@@ -8,7 +8,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
     /// </summary>
     public class Ufpage
     {
-        private ISet<Uffieldset> _uffieldsets = new HashedSet<Uffieldset>();
+        private ISet<Uffieldset> _uffieldsets = new HashSet<Uffieldset>();
 
         private Ufform _ufform;
 

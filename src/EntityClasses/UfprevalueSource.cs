@@ -1,5 +1,6 @@
 using System;
 using Iesi.Collections.Generic;
+using System.Collections.Generic;
 
 namespace Contour.Addons.CourierSupport.EntityClasses
 {
@@ -16,7 +17,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
         public UfprevalueSource()
         {
             // The set starts empty, not null, so settings can be added before the source is saved.
-            _ufprevalueSourceSettings = new HashedSet<UfprevalueSourceSetting>();
+            _ufprevalueSourceSettings = new HashSet<UfprevalueSourceSetting>();
         }
 
         public override int GetHashCode()

@@ -13,13 +13,13 @@ namespace Contour.Addons.CourierSupport.Mappings {
 		public UfuserFormSecurityMap()
 		{
 			this.CompositeId()
-                .KeyProperty(x => x.UserId, delegate(FluentNHibernate.Mapping.KeyPropertyPart x)
+                .KeyProperty(x => x.User, delegate(FluentNHibernate.Mapping.KeyPropertyPart x)
                     {
                         // The column name is bracketed, as the bare name would clash with a
                         // reserved word.
                         x.Access.CamelCaseField(FluentNHibernate.Mapping.Prefix.Underscore).ColumnName("[User]");
                     })
-                .KeyManyToOne(x => x.Form, delegate(FluentNHibernate.Mapping.KeyManyToOnePart x)
+                .KeyReference(x => x.Ufform, delegate(FluentNHibernate.Mapping.KeyManyToOnePart x)
                     {
                         x.Access.CamelCaseField(FluentNHibernate.Mapping.Prefix.Underscore);
                     });

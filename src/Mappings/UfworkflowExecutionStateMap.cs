@@ -12,14 +12,14 @@ namespace Contour.Addons.CourierSupport.Mappings {
 
         public UfworkflowExecutionStateMap()
         {
-            this.CompositeId().KeyProperty(x => x.WorkflowId, delegate (FluentNHibernate.Mapping.KeyPropertyPart x) {
+            this.CompositeId().KeyProperty(x => x.Workflow, delegate (FluentNHibernate.Mapping.KeyPropertyPart x) {
                 // Column names are bracketed because the database column names would otherwise
                 // clash with reserved words.
                 x.Access.CamelCaseField(FluentNHibernate.Mapping.Prefix.Underscore).ColumnName("[Workflow]");
-            }).KeyManyToOne(x => x.CurrentState, delegate (FluentNHibernate.Mapping.KeyManyToOnePart x) {
+            }).KeyReference(x => x.UfformState, delegate (FluentNHibernate.Mapping.KeyManyToOnePart x) {
                 x.Access.CamelCaseField(FluentNHibernate.Mapping.Prefix.Underscore);
-            }).KeyProperty(x => x.Record, delegate (FluentNHibernate.Mapping.KeyPropertyPart x) {
-                // The Record property is stored in the column named Form.
+            }).KeyProperty(x => x.Form, delegate (FluentNHibernate.Mapping.KeyPropertyPart x) {
+                // The Form property is stored in the column named Form.
                 x.Access.CamelCaseField(FluentNHibernate.Mapping.Prefix.Underscore).ColumnName("[Form]");
             });
         }
