@@ -40,8 +40,8 @@ namespace Contour.Addons.CourierSupport.Helpers
             f.Id = field.Id;
             f.Caption = field.Caption;
             f.SortOrder = field.SortOrder;
-            // The data source key is stored as text; a null key would throw here.
-            f.DataSourceField = field.DataSourceFieldKey.ToString();
+            // The data source key is stored as text; a null key stays null.
+            f.DataSourceField = field.DataSourceFieldKey?.ToString();
             f.Fieldtype = field.FieldTypeId;
             f.InvalidErrorMessage = field.InvalidErrorMessage;
             f.Mandatory = field.Mandatory;

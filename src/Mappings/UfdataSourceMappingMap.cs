@@ -13,6 +13,14 @@ namespace Contour.Addons.CourierSupport.Mappings
     /// </summary>
     public class UfdataSourceMappingMap : ClassMap<UfdataSourceMapping>
     {
+        public UfdataSourceMappingMap()
+        {
+            this.CompositeId()
+                .KeyReference(x => x.UfdataSource, MapFirstReference)
+                .KeyProperty(x => x.DataSourceField, MapDataSourceFieldColumn)
+                .KeyReference(x => x.Ufform, MapSecondReference);
+        }
+
         #region Methods
 
         private static void MapFirstReference(KeyManyToOnePart x)

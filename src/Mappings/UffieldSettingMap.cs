@@ -12,6 +12,13 @@ namespace Contour.Addons.CourierSupport.Mappings
     /// </summary>
     public class UffieldSettingMap : ClassMap<UffieldSetting>
     {
+        public UffieldSettingMap()
+        {
+            this.CompositeId()
+                .KeyReference(x => x.Uffield, MapFieldReference)
+                .KeyProperty(x => x.Key, MapKeyColumn);
+        }
+
         #region Methods
 
         private static void MapFieldReference(KeyManyToOnePart x)

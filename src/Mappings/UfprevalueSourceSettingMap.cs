@@ -12,6 +12,13 @@ namespace Contour.Addons.CourierSupport.Mappings
     /// </summary>
     public class UfprevalueSourceSettingMap : ClassMap<UfprevalueSourceSetting>
     {
+        public UfprevalueSourceSettingMap()
+        {
+            this.CompositeId()
+                .KeyReference(x => x.UfprevalueSource, MapSourceReference)
+                .KeyProperty(x => x.Key, MapKeyColumn);
+        }
+
         #region Methods
 
         private static void MapSourceReference(KeyManyToOnePart x)

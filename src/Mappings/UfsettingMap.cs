@@ -11,6 +11,13 @@ namespace Contour.Addons.CourierSupport.Mappings
     /// </summary>
     public class UfsettingMap : ClassMap<Ufsetting>
     {
+        public UfsettingMap()
+        {
+            this.CompositeId()
+                .KeyProperty(x => x.Key, MapKeyColumn)
+                .KeyProperty(x => x.Id, MapIdColumn);
+        }
+
         #region Methods
 
         private static void MapKeyColumn(KeyPropertyPart x)

@@ -10,6 +10,13 @@ namespace Contour.Addons.CourierSupport.Mappings
     /// </summary>
     public class UfworkflowsToFormMap : ClassMap<UfworkflowsToForm>
     {
+        public UfworkflowsToFormMap()
+        {
+            this.CompositeId()
+                .KeyProperty(x => x.Workflow, MapWorkflowColumn)
+                .KeyProperty(x => x.Form, MapFormColumn);
+        }
+
         #region Methods
 
         private static void MapWorkflowColumn(KeyPropertyPart x)
