@@ -19,8 +19,8 @@ namespace Umbraco.Courier.Core
             ProviderId = providerId;
         }
 
-        public string Id { get; set; }
-        public Guid ProviderId { get; set; }
+        public string Id { get; }
+        public Guid ProviderId { get; }
     }
 
     public class Dependency
@@ -82,8 +82,7 @@ namespace Umbraco.Courier.Core.Enums
 {
     public enum ItemEvent
     {
-        Packaging,
-        Extracting
+        Packaging
     }
 }
 
