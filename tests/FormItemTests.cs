@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Contour.Addons.CourierSupport.EntityClasses;
+using Contour.Addons.CourierSupport.Helpers;
 using Contour.Addons.CourierSupport.ItemProviders.Entities;
 using Contour.Addons.CourierSupport.Persisters;
 using Umbraco.Courier.Core;
@@ -70,6 +72,19 @@ namespace Tests
             NHibernateProvider.Commit();
 
             Assert.Equal(Describe(form), Describe(Retrieve(form.Id)));
+
+            // Each stored part, loaded in two units of work, is one element of a hashed set.
+            var field = form.Pages[0].FieldSets[0].Fields[0];
+            object[] Load()
+            {
+                var parts = new object[] { FormHelper.Get(form.Id), PageHelper.Get(form.Pages[0].Id), FieldSetHelper.Get(field.FieldSet), FieldHelper.Get(field.Id), PreValueHelper.Get((Guid)field.PreValues[0].Id) };
+                NHibernateProvider.Commit();
+                return parts;
+            }
+            var first = Load();
+            var second = Load();
+            for (var i = 0; i < first.Length; i++)
+                Assert.Single(new HashSet<object> { first[i], second[i] });
         }
 
         [Fact]

@@ -123,7 +123,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 0;
             hash ^= this.Id.GetHashCode();
             return hash;
         }

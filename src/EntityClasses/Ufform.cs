@@ -76,10 +76,8 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
         /// <summary>Returns a <see cref="T:System.Int32" /> which represents the HashCode for the current instance.</summary>
         public override int GetHashCode()
         {
-            // Hash mixes in the base object hash, so two instances with the same Id usually hash
-            // differently even though Equals calls them equal; in hashed sets lookups by a
-            // different instance can miss.
-            var hashCode = base.GetHashCode();
+            // Hash goes by Id alone, like Equals, so two instances with the same Id hash alike.
+            var hashCode = 0;
 
             hashCode = hashCode ^ Id.GetHashCode();
             return hashCode;

@@ -18,7 +18,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            int result = 0;
             // State.GetHashCode throws NullReferenceException when State is null, so State must be
             // set before the object goes into a hashed set.
             result = result ^ State.GetHashCode();

@@ -32,9 +32,8 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
         /// <summary>Returns a <see cref="T:System.Int32" /> which represents the HashCode for the current instance.</summary>
         public override int GetHashCode()
         {
-            // Mixes the base object hash with the Id hash, so equal pages loaded as separate
-            // instances can still hash differently.
-            var hashCode = base.GetHashCode();
+            // Hash goes by Id alone, so equal pages loaded as separate instances hash alike.
+            var hashCode = 0;
 
             hashCode = hashCode ^ Id.GetHashCode();
             return hashCode;

@@ -92,7 +92,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 0;
             hash ^= this.Id.GetHashCode();
             // Key must be set before the setting is hashed, since a null Key throws here.
             hash ^= this.Key.GetHashCode();

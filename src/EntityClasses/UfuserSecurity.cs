@@ -112,7 +112,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 0;
             // User must be set before hashing, since a null User throws here.
             hash ^= this.User.GetHashCode();
             return hash;

@@ -70,7 +70,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 0;
             hash ^= this.Form.GetHashCode();
             hash ^= this.Workflow.GetHashCode();
             return hash;
