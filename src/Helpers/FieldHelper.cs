@@ -17,9 +17,7 @@ namespace Contour.Addons.CourierSupport.Helpers
     {
         public static Uffield Create(Field field, Uffieldset fieldset)
         {
-            var uffield = new Uffield();
-            uffield = FieldHelper.Update(uffield, field, fieldset);
-            return uffield;
+            return Update(new Uffield(), field, fieldset);
         }
 
         public static Uffield Get(string guid)
@@ -30,9 +28,7 @@ namespace Contour.Addons.CourierSupport.Helpers
         public static Uffield Get(Guid guid)
         {
             // Null when no row has this id, which the persister treats as a new field.
-            var uffield = NHibernateProvider.GetCurrentSession().CreateCriteria<EntityClasses.Uffield>().Add(Restrictions.Eq("id", guid)).List<EntityClasses.Uffield>().FirstOrDefault();
-
-            return uffield;
+            return NHibernateProvider.GetCurrentSession().CreateCriteria<EntityClasses.Uffield>().Add(Restrictions.Eq("id", guid)).List<EntityClasses.Uffield>().FirstOrDefault();
         }
 
         public static Uffield Update(Uffield f, Field field, Uffieldset fieldset)

@@ -17,11 +17,9 @@ namespace Contour.Addons.CourierSupport.Helpers
     {
         public static Uffieldset Create(FieldSet fieldset, Ufpage page)
         {
-            var uffieldset = new Uffieldset();
             // Update fills every column including the id, so a new entity keeps the incoming id
             // rather than getting a fresh one.
-            uffieldset = FieldSetHelper.Update(uffieldset, fieldset, page);
-            return uffieldset;
+            return Update(new Uffieldset(), fieldset, page);
         }
 
         public static Uffieldset Get(string guid)
@@ -33,9 +31,7 @@ namespace Contour.Addons.CourierSupport.Helpers
         {
             // Returns null when no row matches, which callers use to choose between Save and
             // Update.
-            var fs = NHibernateProvider.GetCurrentSession().CreateCriteria<Uffieldset>().Add(Restrictions.Eq("id", guid)).List<Uffieldset>().FirstOrDefault();
-
-            return fs;
+            return NHibernateProvider.GetCurrentSession().CreateCriteria<Uffieldset>().Add(Restrictions.Eq("id", guid)).List<Uffieldset>().FirstOrDefault();
         }
 
         public static Uffieldset Update(Uffieldset fs, FieldSet fieldset, Ufpage page)

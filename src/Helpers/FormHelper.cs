@@ -20,9 +20,7 @@ namespace Contour.Addons.CourierSupport.Helpers
         /// </summary>
         public static Ufform Create(ItemProviders.Entities.Form form)
         {
-            var f = new Ufform();
-            f = Update(f, form);
-            return f;
+            return Update(new Ufform(), form);
         }
 
         public static Ufform Get(string guid)
@@ -35,10 +33,9 @@ namespace Contour.Addons.CourierSupport.Helpers
         /// </summary>
         public static Ufform Get(Guid guid)
         {
-            var form = NHibernateProvider.GetCurrentSession().CreateCriteria<Ufform>()
+            return NHibernateProvider.GetCurrentSession().CreateCriteria<Ufform>()
                 .Add(Restrictions.Eq("id", guid))
                 .List<Ufform>().FirstOrDefault();
-            return form;
         }
 
         /// <summary>

@@ -16,9 +16,7 @@ namespace Contour.Addons.CourierSupport.Helpers
         /// </summary>
         public static EntityClasses.Ufpage Create(ItemProviders.Entities.Page page, Ufform form)
         {
-            var nform = new Ufpage();
-            nform = Update(nform, page, form);
-            return nform;
+            return Update(new Ufpage(), page, form);
         }
 
         public static Ufpage Get(string guid)
@@ -31,12 +29,11 @@ namespace Contour.Addons.CourierSupport.Helpers
         {
             // Queries the current session on the mapped "id" property; returns null when no page
             // matches.
-            var nform = NHibernateProvider.GetCurrentSession()
+            return NHibernateProvider.GetCurrentSession()
                 .CreateCriteria<Ufpage>()
                 .Add(Restrictions.Eq("id", guid))
                 .List<Ufpage>()
                 .FirstOrDefault();
-            return nform;
         }
 
         /// <summary>

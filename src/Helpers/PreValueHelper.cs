@@ -15,9 +15,7 @@ namespace Contour.Addons.CourierSupport.Helpers
         /// </summary>
         public static Ufprevalue Create(ItemProviders.Entities.PreValue prevalue, Uffield field)
         {
-            var pv = new Ufprevalue();
-            pv = Update(pv, prevalue, field);
-            return pv;
+            return Update(new Ufprevalue(), prevalue, field);
         }
 
         public static Ufprevalue Get(string guid)
@@ -31,10 +29,9 @@ namespace Contour.Addons.CourierSupport.Helpers
         /// </summary>
         public static Ufprevalue Get(Guid guid)
         {
-            var prevalue = NHibernateProvider.GetCurrentSession().CreateCriteria<Ufprevalue>()
+            return NHibernateProvider.GetCurrentSession().CreateCriteria<Ufprevalue>()
                 .Add(Restrictions.Eq("id", guid))
                 .List<Ufprevalue>().FirstOrDefault();
-            return prevalue;
         }
 
         public static Ufprevalue Update(Ufprevalue pv, ItemProviders.Entities.PreValue prevalue, Uffield field)
