@@ -123,9 +123,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int hash = 0;
-            hash ^= this.Id.GetHashCode();
-            return hash;
+            return this.Id.GetHashCode();
         }
 
         #endregion

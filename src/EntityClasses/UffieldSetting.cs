@@ -25,8 +25,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
         public override int GetHashCode()
         {
             // Uses the base object hash, matching the reference equality in Equals.
-            var hashCode = base.GetHashCode();
-            return hashCode;
+            return base.GetHashCode();
         }
 
         /// <summary>Determines whether the specified object is equal to the current instance.</summary>

@@ -23,9 +23,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int result = 0;
-            result = result ^ Id.GetHashCode();
-            return result;
+            return Id.GetHashCode();
         }
 
         /// <summary>

@@ -77,10 +77,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
         public override int GetHashCode()
         {
             // Hash goes by Id alone, like Equals, so two instances with the same Id hash alike.
-            var hashCode = 0;
-
-            hashCode = hashCode ^ Id.GetHashCode();
-            return hashCode;
+            return Id.GetHashCode();
         }
 
         /// <summary>Determines whether the specified object is equal to the current instance.</summary>

@@ -18,11 +18,9 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int result = 0;
             // State.GetHashCode throws NullReferenceException when State is null, so State must be
             // set before the object goes into a hashed set.
-            result = result ^ State.GetHashCode();
-            return result;
+            return State.GetHashCode();
         }
 
         /// <summary>

@@ -33,10 +33,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses {
         public override int GetHashCode()
         {
             // Hash goes by Id alone, so equal pages loaded as separate instances hash alike.
-            var hashCode = 0;
-
-            hashCode = hashCode ^ Id.GetHashCode();
-            return hashCode;
+            return Id.GetHashCode();
         }
 
         /// <summary>Determines whether the specified object is equal to the current instance.</summary>

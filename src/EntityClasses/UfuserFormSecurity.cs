@@ -16,8 +16,7 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
-            return result;
+            return base.GetHashCode();
         }
 
         /// <summary>

@@ -112,10 +112,8 @@ namespace Contour.Addons.CourierSupport.EntityClasses
 
         public override int GetHashCode()
         {
-            int hash = 0;
             // User must be set before hashing, since a null User throws here.
-            hash ^= this.User.GetHashCode();
-            return hash;
+            return this.User.GetHashCode();
         }
 
         #endregion
