@@ -16,14 +16,14 @@ namespace Contour.Addons.CourierSupport.Mappings
         public UfdataSourceMappingMap()
         {
             this.CompositeId()
-                .KeyReference(x => x.UfdataSource, MapFirstReference)
+                .KeyReference(x => x.UfdataSource, MapDataSourceReference)
                 .KeyProperty(x => x.DataSourceField, MapDataSourceFieldColumn)
-                .KeyReference(x => x.Ufform, MapSecondReference);
+                .KeyReference(x => x.Ufform, MapFormReference);
         }
 
         #region Methods
 
-        private static void MapFirstReference(KeyManyToOnePart x)
+        private static void MapDataSourceReference(KeyManyToOnePart x)
         {
             x.Access.CamelCaseField(Prefix.Underscore);
         }
@@ -33,7 +33,7 @@ namespace Contour.Addons.CourierSupport.Mappings
             x.Access.CamelCaseField(Prefix.Underscore).ColumnName("[DataSourceField]");
         }
 
-        private static void MapSecondReference(KeyManyToOnePart x)
+        private static void MapFormReference(KeyManyToOnePart x)
         {
             x.Access.CamelCaseField(Prefix.Underscore);
         }
